@@ -176,9 +176,9 @@ namespace NewWebPic
             Medium_Check.Parent = pictureBox4;
             Large_Check.Parent = pictureBox4;
             #region 其他
-            if (File.Exists(System.Environment.CurrentDirectory + "\\AutoSave.dll")) {//调用dll注册自动触发
+            if (File.Exists(Path.Combine(System.Environment.CurrentDirectory, "AutoSave.dll"))) {//调用dll注册自动触发
                 RegistryIeContextMenu();
-                WinExec("Regsvr32.exe  /s \"" + System.Environment.CurrentDirectory + "\\AutoSave.dll\"", 5);
+                WinExec("Regsvr32.exe  /s \"" + Path.Combine(System.Environment.CurrentDirectory, "AutoSave.dll") + "\"", 5);
             }
 
             regkey = "Software\\Download any image from one webpage\\" + this.Text;//注册表
@@ -297,10 +297,10 @@ namespace NewWebPic
             }
 
             ImageUrl = PicUrl;
-            ImagePath = TempDir + "\\" + sFile;
-            URLDownloadToFile(null, PicUrl, TempDir + "\\" + sFile, 0, IntPtr.Zero);
+            ImagePath = Path.Combine(TempDir, sFile);
+            URLDownloadToFile(null, PicUrl, Path.Combine(TempDir, sFile), 0, IntPtr.Zero);
             try {
-                Bitmap picData = new Bitmap(TempDir + "\\" + sFile);
+                Bitmap picData = new Bitmap(Path.Combine(TempDir, sFile));
 
                 if (picData.Width == 1 && picData.Height == 1 || sFile == OldFileName)
                 {
@@ -459,7 +459,7 @@ namespace NewWebPic
 
         private void Form1_Load(object sender, EventArgs e) {
             Password_Generator.OperateIniFile mypsw = new Password_Generator.OperateIniFile();
-            string sIniFilePath = System.Environment.CurrentDirectory + "\\ImageDown.ini";
+            string sIniFilePath = Path.Combine(System.Environment.CurrentDirectory, "ImageDown.ini");
             textBox1.Text =  mypsw.ReadIniData("OPTION", "Save path", "", sIniFilePath);
             if (textBox1.Text == "") textBox1.Text = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyPictures);
         }
@@ -566,7 +566,7 @@ namespace NewWebPic
 	        findRect = new Rectangle(rect.Left + 43, rect.Top +3, 92, 92);
 	        if (findRect.Contains(e.X, e.Y))
 	        {//在元素内
-		        Bitmap picData = new Bitmap(TempDir + "\\" + item.Text);		
+		        Bitmap picData = new Bitmap(Path.Combine(TempDir, item.Text));		
 		        label2.Text = Convert.ToString(picData.Width) + " * " + Convert.ToString(picData.Height);
 		
 		        string tstr = Path.GetExtension(item.Text);
@@ -615,7 +615,7 @@ namespace NewWebPic
         private void Form1_FormClosing(object sender, FormClosingEventArgs e) {
 
             Password_Generator.OperateIniFile mypsw = new Password_Generator.OperateIniFile();
-            string sIniFilePath = System.Environment.CurrentDirectory + "\\ImageDown.ini";
+            string sIniFilePath = Path.Combine(System.Environment.CurrentDirectory, "ImageDown.ini");
             mypsw.WriteIniData("OPTION", "Save path",Convert.ToString(textBox1.Text.Trim()), sIniFilePath);
         }
 
@@ -634,15 +634,15 @@ namespace NewWebPic
                 string sImageType = Path.GetExtension(sFile);
                 sImageType = sImageType.Substring(1, sImageType.Length - 1); 
                 Bitmap picData = new Bitmap(1, 1); 
-                if (All) picData = new Bitmap(TempDir + "\\" + sFile);
+                if (All) picData = new Bitmap(Path.Combine(TempDir, sFile));
                 else {
-                    if (Jpg&&(sImageType=="jpg"||sImageType=="JPG")) picData = new Bitmap(TempDir + "\\" + sFile);
+                    if (Jpg&&(sImageType=="jpg"||sImageType=="JPG")) picData = new Bitmap(Path.Combine(TempDir, sFile));
                     else {
-                        if (Gif&&(sImageType=="gif"||sImageType=="GIF")) picData = new Bitmap(TempDir + "\\" + sFile);
+                        if (Gif&&(sImageType=="gif"||sImageType=="GIF")) picData = new Bitmap(Path.Combine(TempDir, sFile));
                         else {
-                            if (Png&&(sImageType=="png"||sImageType=="PNG")) picData = new Bitmap(TempDir + "\\" + sFile);
+                            if (Png&&(sImageType=="png"||sImageType=="PNG")) picData = new Bitmap(Path.Combine(TempDir, sFile));
                             else {
-                                if (Tif&&(sImageType=="tif"||sImageType=="TIF")) picData = new Bitmap(TempDir + "\\" + sFile);
+                                if (Tif&&(sImageType=="tif"||sImageType=="TIF")) picData = new Bitmap(Path.Combine(TempDir, sFile));
                                 else {
                                     picData.Dispose();
                                     continue;//一种都不选，全部略过
@@ -830,7 +830,7 @@ namespace NewWebPic
                 {
                     if (!listView1.Items[i].Checked)
                         continue;
-                    if (File.Exists(textBox1.Text + "\\" + listView1.Items[i].Text))
+                    if (File.Exists(Path.Combine(textBox1.Text, listView1.Items[i].Text)))
                     {
                         if (!(Prom))
                         {
@@ -840,11 +840,11 @@ namespace NewWebPic
                             if (iReMess == DialogResult.Yes)
                             {
                                 Prom = true;
-                                File.Copy(TempDir + "\\" + listView1.Items[i].Text, textBox1.Text + "\\" + listView1.Items[i].Text, true);
+                                File.Copy(Path.Combine(TempDir, listView1.Items[i].Text), Path.Combine(textBox1.Text, listView1.Items[i].Text), true);
                             }
                             if (iReMess == DialogResult.No)
                             {
-                                File.Copy(TempDir + "\\" + listView1.Items[i].Text, textBox1.Text + "\\" + listView1.Items[i].Text, true);
+                                File.Copy(Path.Combine(TempDir, listView1.Items[i].Text), Path.Combine(textBox1.Text, listView1.Items[i].Text), true);
                             }
                             if (iReMess == DialogResult.Cancel)
                             {
@@ -852,10 +852,10 @@ namespace NewWebPic
                             }
                         }
                         else
-                            File.Copy(TempDir + "\\" + listView1.Items[i].Text, textBox1.Text + "\\" + listView1.Items[i].Text, true);
+                            File.Copy(Path.Combine(TempDir, listView1.Items[i].Text), Path.Combine(textBox1.Text, listView1.Items[i].Text), true);
                     }
                     else
-                        File.Copy(TempDir + "\\" + listView1.Items[i].Text, textBox1.Text + "\\" + listView1.Items[i].Text, true);
+                        File.Copy(Path.Combine(TempDir, listView1.Items[i].Text), Path.Combine(textBox1.Text, listView1.Items[i].Text), true);
                 }
 
                 MessageBox.Show("Download complete.");
