@@ -163,6 +163,7 @@ namespace NewWebPic
             // Windows 窗体设计器支持所必需的
             //
             InitializeComponent();
+            Directory.CreateDirectory(TempDir);
 
             toolStripStatusLabel1.Parent = pictureBox2;
             All_Check.Parent = pictureBox4;
@@ -315,6 +316,7 @@ namespace NewWebPic
                 item.ToolTipText = "";
 
                 IntPtr structPtr = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(typeof(RImageUrlxx)));
+                Marshal.Copy(new byte[Marshal.SizeOf(typeof(RImageUrlxx))], 0, structPtr, Marshal.SizeOf(typeof(RImageUrlxx)));//清零：Mono 封送字符数组时不写结尾的'\0'
                 System.Runtime.InteropServices.Marshal.StructureToPtr(mystr2, structPtr, false);
 
                 TPointerList.Add(structPtr);
