@@ -19,6 +19,8 @@ xbuild /nologo /v:minimal stubs/IeMenu/IeMenu.csproj
 xbuild /nologo /v:minimal tests/AutoSave.Tests.csproj
 # Windows' "Microsoft Sans Serif" is Liberation Sans here, so the form keeps its designed layout.
 export FONTCONFIG_FILE="$PWD/stubs/fonts.conf"
+# Windows Explorer's stand-in, for the Open button.
+export PATH="$PWD/stubs/bin:$PATH"
 cd bin
 case "$1" in
     test) xvfb-run -a nunit-console -nologo -noshadow -noresult AutoSave.Tests.dll ;;

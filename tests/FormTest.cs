@@ -11,14 +11,20 @@ using NUnit.Framework;
 namespace NewWebPic.Tests
 {
     /// <summary>
-    /// Form1 created and shown as Program.Main does it, with a page of images made here that the add-in's
+    /// Form1 created and shown as Program.Main does it, with pages of images made here that the add-in's
     /// stand-in (IeMenu) sends to it.
     /// </summary>
     [RequiresSTA]
     public abstract class FormTest {
+        protected static readonly string TempDir = Path.Combine(Path.GetTempPath(), "AnyImageDownertemp");
         protected Form1 form;
         protected string site;
-        protected static readonly string TempDir = Path.Combine(Path.GetTempPath(), "AnyImageDownertemp");
+        /// <summary>
+        /// 消息框出现时依次按下的按钮（没有时按 OK），以及出现过的消息框（标题|内容）
+        /// </summary>
+        protected Queue<string> answers;
+        protected List<string> boxes;
+        private Timer boxTimer;
 
         [SetUp]
         public void OpenForm() {
@@ -38,11 +44,20 @@ namespace NewWebPic.Tests
             Image("pixel.gif", 1, 1, ImageFormat.Gif);
             form = new Form1();
             form.Show();
+            answers = new Queue<string>();
+            boxes = new List<string>();
+            boxTimer = new Timer();
+            boxTimer.Interval = 50;
+            boxTimer.Tick += AnswerMessageBoxes;
+            boxTimer.Start();
         }
 
         [TearDown]
         public void CloseForm() {
-            form.Close();
+            boxTimer.Dispose();
+            if (!form.IsDisposed) {
+                form.Close();
+            }
         }
 
         private void Image(string name, int width, int height, ImageFormat format) {
@@ -51,6 +66,24 @@ namespace NewWebPic.Tests
                     g.Clear(Color.SteelBlue);
                 }
                 bmp.Save(Path.Combine(site, name), format);
+            }
+        }
+
+        private void AnswerMessageBoxes(object sender, EventArgs e) {
+            Form[] open = new Form[Application.OpenForms.Count];
+            ((ICollection)Application.OpenForms).CopyTo(open, 0);
+            foreach (Form box in open) {
+                FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                if (text == null || !box.Visible || box.DialogResult != DialogResult.None) {
+                    continue;
+                }
+                boxes.Add(box.Text + "|" + text.GetValue(box));
+                string answer = answers.Count > 0 ? answers.Dequeue() : "OK";
+                foreach (Control button in box.Controls) {
+                    if (button.Text == answer) {
+                        ((Button)button).PerformClick();
+                    }
+                }
             }
         }
 
@@ -81,41 +114,6 @@ namespace NewWebPic.Tests
 
         protected string Status {
             get { return Find<Label>("toolStripStatusLabel1").Text; }
-        }
-
-        /// <summary>
-        /// 消息框出现时依次按下的按钮（没有时按 OK），以及出现过的消息框（标题|内容）
-        /// </summary>
-        protected Queue<string> answers = new Queue<string>();
-        protected List<string> boxes = new List<string>();
-        private Timer boxTimer = new Timer();
-
-        [SetUp]
-        public void WatchMessageBoxes() {
-            boxTimer.Interval = 50;
-            boxTimer.Tick += delegate {
-                Form[] open = new Form[Application.OpenForms.Count];
-                ((ICollection)Application.OpenForms).CopyTo(open, 0);
-                foreach (Form box in open) {
-                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (text == null || !box.Visible || box.DialogResult != DialogResult.None) {
-                        continue;
-                    }
-                    boxes.Add(box.Text + "|" + text.GetValue(box));
-                    string answer = answers.Count > 0 ? answers.Dequeue() : "OK";
-                    foreach (Control button in box.Controls) {
-                        if (button.Text == answer) {
-                            ((Button)button).PerformClick();
-                        }
-                    }
-                }
-            };
-            boxTimer.Start();
-        }
-
-        [TearDown]
-        public void StopWatching() {
-            boxTimer.Dispose();
         }
     }
 }
