@@ -15,7 +15,7 @@ mkdir -p bin
 gcc -shared -fPIC -O2 -o bin/liburlmon.so stubs/win32/urlmon.c -lcurl
 gcc -shared -fPIC -O2 -o bin/libuser32.so stubs/win32/user32.c
 gcc -shared -fPIC -O2 -o bin/libkernel32.so stubs/win32/kernel32.c
-xbuild /nologo /v:minimal stubs/IeMenu/IeMenu.csproj
+# the tests project references the program, IeMenu and XuImageButton, so this builds them all
 xbuild /nologo /v:minimal tests/AutoSave.Tests.csproj
 # Windows' "Microsoft Sans Serif" is Liberation Sans here, so the form keeps its designed layout.
 export FONTCONFIG_FILE="$PWD/stubs/fonts.conf"
