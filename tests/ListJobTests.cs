@@ -182,9 +182,13 @@ namespace NewWebPic.Tests
 
         [Test]
         public void SaveDoesNothingWithoutTheFolderOrImages() {
+            SaveFolder = "";
+            RightClick("a.jpg");
+            Click("userControl12");
+            CollectionAssert.AreEqual(new[] { "|Select where to save." }, boxes);
+
             string folder = Path.Combine(site, "saved");
             SaveFolder = folder;
-            RightClick("a.jpg");
             Click("userControl12");
             Assert.IsFalse(Directory.Exists(folder));
 

@@ -819,8 +819,8 @@ namespace NewWebPic
         }
 
         private void userControl12_Click(object sender, EventArgs e) {
-	        DirectoryInfo SaveDir = new DirectoryInfo(textBox1.Text);
-	        if (!SaveDir.Exists)
+	        DirectoryInfo SaveDir = textBox1.Text != "" ? new DirectoryInfo(textBox1.Text) : null;
+	        if (SaveDir != null && !SaveDir.Exists)
 		        return;
 	        if (listView1.Items.Count == 0) {
                 return;
