@@ -535,7 +535,7 @@ namespace NewWebPic {
             this.All_MuTiem.Name = "All_MuTiem";
             this.All_MuTiem.Size = new global::System.Drawing.Size(157, 22);
             this.All_MuTiem.Text = "Select All";
-            this.All_MuTiem.Click += new global::System.EventHandler(this.dftgdToolStripMenuItem_Click);
+            this.All_MuTiem.Click += new global::System.EventHandler(this.All_MuTiem_Click);
             // 
             // Clear_MuTiem
             // 

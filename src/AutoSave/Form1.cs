@@ -893,7 +893,7 @@ namespace NewWebPic
 	        timer1.Enabled = false;
         }
 
-        private void dftgdToolStripMenuItem_Click(object sender, EventArgs e) {
+        private void All_MuTiem_Click(object sender, EventArgs e) {
 	        for (int inx = 0; inx < listView1.Items.Count; inx++) {
 		        listView1.Items[inx].Checked = true;
 	        }
