@@ -16,7 +16,7 @@ using System.Diagnostics;
 namespace NewWebPic
 {
     public partial class Form1 : Form {
-        #region 自定义数据类型 RImageUrl RImageUrlxx copydatastruct
+        #region 自定义数据类型 RImageUrl RImageUrlBytes copydatastruct
 
         public struct RImageUrl {
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 127)]
@@ -27,7 +27,7 @@ namespace NewWebPic
             public char[] FileName;
         }
 
-        public struct RImageUrlxx {
+        public struct RImageUrlBytes {
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 127)]
             public byte[] PicUrl;
             [MarshalAs(UnmanagedType.ByValArray, SizeConst = 127)]
@@ -315,8 +315,8 @@ namespace NewWebPic
                 item.Checked = true;
                 item.ToolTipText = "";
 
-                IntPtr structPtr = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(typeof(RImageUrlxx)));
-                Marshal.Copy(new byte[Marshal.SizeOf(typeof(RImageUrlxx))], 0, structPtr, Marshal.SizeOf(typeof(RImageUrlxx)));//清零：Mono 封送字符数组时不写结尾的'\0'
+                IntPtr structPtr = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(typeof(RImageUrlBytes)));
+                Marshal.Copy(new byte[Marshal.SizeOf(typeof(RImageUrlBytes))], 0, structPtr, Marshal.SizeOf(typeof(RImageUrlBytes)));//清零：Mono 封送字符数组时不写结尾的'\0'
                 System.Runtime.InteropServices.Marshal.StructureToPtr(mystr2, structPtr, false);
 
                 TPointerList.Add(structPtr);
