@@ -279,7 +279,7 @@ namespace NewWebPic
 
             string sFile;
 	
-            sFile = cStr(PicUrl).Substring(cStr(PicUrl).LastIndexOf("/") + 1, cStr(PicUrl).Length - cStr(PicUrl).LastIndexOf("/") - 1);
+            sFile = StripQuery(PicUrl).Substring(StripQuery(PicUrl).LastIndexOf("/") + 1, StripQuery(PicUrl).Length - StripQuery(PicUrl).LastIndexOf("/") - 1);
 
             if (sFile == "")
             {
@@ -453,7 +453,7 @@ namespace NewWebPic
 
         }
 
-        private string cStr(string PicUrl) {
+        private string StripQuery(string PicUrl) {
             if (PicUrl.IndexOf("?") == -1) {
                 return PicUrl;
             }else return PicUrl.Substring(0,PicUrl.LastIndexOf("?"));
