@@ -292,7 +292,7 @@ namespace NewWebPic
             mystr2.PicUrl = PicUrl.PadRight(127, '\0').ToCharArray();
             mystr2.InnerTex = InnerTex.PadRight(127, '\0').ToCharArray();
             mystr2.FileName = sFile.PadRight(127, '\0').ToCharArray() ;   
-            if (Pleonasm(mystr2.FileName))
+            if (IsDuplicate(mystr2.FileName))
             {
                 return;
             }
@@ -326,7 +326,7 @@ namespace NewWebPic
             }
             m.Result = (System.IntPtr)0;
         }
-        private bool Pleonasm(char[] p)
+        private bool IsDuplicate(char[] p)
         {
             string s = new string(p);
             s = s.Replace(new string('\0',1), "");
