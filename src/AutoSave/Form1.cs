@@ -460,9 +460,9 @@ namespace NewWebPic
         }
 
         private void Form1_Load(object sender, EventArgs e) {
-            Password_Generator.OperateIniFile mypsw = new Password_Generator.OperateIniFile();
+            Password_Generator.OperateIniFile iniFile = new Password_Generator.OperateIniFile();
             string sIniFilePath = Path.Combine(System.Environment.CurrentDirectory, "ImageDown.ini");
-            textBox1.Text =  mypsw.ReadIniData("OPTION", "Save path", "", sIniFilePath);
+            textBox1.Text =  iniFile.ReadIniData("OPTION", "Save path", "", sIniFilePath);
             if (textBox1.Text == "") textBox1.Text = System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyPictures);
         }
 
@@ -616,9 +616,9 @@ namespace NewWebPic
         }
         private void Form1_FormClosing(object sender, FormClosingEventArgs e) {
 
-            Password_Generator.OperateIniFile mypsw = new Password_Generator.OperateIniFile();
+            Password_Generator.OperateIniFile iniFile = new Password_Generator.OperateIniFile();
             string sIniFilePath = Path.Combine(System.Environment.CurrentDirectory, "ImageDown.ini");
-            mypsw.WriteIniData("OPTION", "Save path",Convert.ToString(textBox1.Text.Trim()), sIniFilePath);
+            iniFile.WriteIniData("OPTION", "Save path",Convert.ToString(textBox1.Text.Trim()), sIniFilePath);
         }
 
 	private void All_Check_CheckedChanged(object sender, EventArgs e) {
