@@ -441,7 +441,7 @@ namespace NewWebPic
 		        }else{
 			        end = new Bitmap(Clong, Clong);
 			        g = Graphics.FromImage(end);
-			        g.DrawImage(img, new Rectangle((92 - w) / 2, 0, w, 92), new Rectangle(0, 0, img.Width, img.Height),GraphicsUnit.Pixel);
+			        g.DrawImage(img, new Rectangle((Clong - w) / 2, 0, w, Clong), new Rectangle(0, 0, img.Width, img.Height),GraphicsUnit.Pixel);
 			        g.Dispose();
 			        return end;
 		        }
