@@ -84,7 +84,7 @@ namespace NewWebPic
         /// <summary>
         /// 临时文件目录路径+”AnyImageDownertemp“  
         /// </summary>
-        private string TempDir = System.IO.Path.GetTempPath().ToString() + "AnyImageDownertemp";
+        private string TempDir = System.IO.Path.GetTempPath() + "AnyImageDownertemp";
 
         private string ImageUrl;
         private string ImagePath;
@@ -324,7 +324,7 @@ namespace NewWebPic
             }catch (System.ArgumentException)
             { 
             }
-            m.Result = (System.IntPtr)0;
+            m.Result = IntPtr.Zero;
         }
         private bool IsDuplicate(char[] p)
         {
@@ -618,7 +618,7 @@ namespace NewWebPic
 
             Password_Generator.OperateIniFile iniFile = new Password_Generator.OperateIniFile();
             string sIniFilePath = Path.Combine(System.Environment.CurrentDirectory, "ImageDown.ini");
-            iniFile.WriteIniData("OPTION", "Save path",Convert.ToString(textBox1.Text.Trim()), sIniFilePath);
+            iniFile.WriteIniData("OPTION", "Save path",textBox1.Text.Trim(), sIniFilePath);
         }
 
 	private void All_Check_CheckedChanged(object sender, EventArgs e) {
@@ -631,8 +631,7 @@ namespace NewWebPic
             for (int i = 0; i < TPointerList.Count; i++) {
                 RImageUrl mystr2;
                 mystr2 = (RImageUrl)System.Runtime.InteropServices.Marshal.PtrToStructure((IntPtr)TPointerList[i], typeof(RImageUrl));
-                string o = (new string(mystr2.FileName));
-                string sFile = o.Replace(new string('\0', 1), "");
+                string sFile = new string(mystr2.FileName).Replace(new string('\0', 1), "");
                 string sImageType = Path.GetExtension(sFile);
                 sImageType = sImageType.Substring(1, sImageType.Length - 1); 
                 Bitmap picData = new Bitmap(1, 1); 
